@@ -108,8 +108,6 @@ namespace Belvovik
         /// <param name="strMessage">The email body</param>
         private void SendMessage(string strMessage)
         {
-            // Neither the message nor the client is disposed here, so an attached file may stay
-            // open after sending.
             MailMessage mail = new MailMessage();
             SmtpClient smtpClient = new SmtpClient(Host);
 
@@ -180,6 +178,12 @@ namespace Belvovik
             {
                 ex.ToString();
                 return;
+            }
+            finally
+            {
+                mail.Attachments.Dispose();
+                mail.Dispose();
+                smtpClient.Dispose();
             }
         }
 
