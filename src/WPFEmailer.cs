@@ -92,8 +92,8 @@ namespace Belvovik
         /// <param name="strMessage">The email body</param>
         public void SendEmail(string strMessage)
         {
-            // The thread is not joined and its outcome is never reported, so the caller returns at
-            // once and cannot tell whether the message was sent.
+            // The thread is not joined, so the caller returns at once and cannot tell whether the
+            // message was sent; a failure is written to the error output.
             Thread thread = new Thread(() => SendMessage(strMessage));
             thread.Start();
         }
@@ -114,8 +114,8 @@ namespace Belvovik
             try
             {
                 // Any failure while building the message, such as an empty or malformed address in
-                // the stored settings or a missing attachment file, lands in the outer catch and
-                // ends the thread quietly.
+                // the stored settings or a missing attachment file, lands in the outer catch, which
+                // reports it.
                 mail.From = new MailAddress(From);
                 mail.To.Add(To);
                 mail.Subject = Subject;
@@ -163,20 +163,20 @@ namespace Belvovik
                     mail.Attachments.Add(new Attachment(AttachmentPath));
                 }
 
-                // Send errors are caught and dropped here, so a failed delivery leaves no trace.
+                // Send errors are caught and reported here.
                 try
                 {
                     smtpClient.Send(mail);
                 }
                 catch (Exception ex)
                 {
-                    ex.ToString();
+                    Console.Error.WriteLine(ex.ToString());
                     return;
                 }
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                Console.Error.WriteLine(ex.ToString());
                 return;
             }
             finally
